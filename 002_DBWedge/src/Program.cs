@@ -1,0 +1,72 @@
+using DBWedge.Util;
+using System;
+using System.IO;
+using System.Windows.Forms;
+using System.Threading;
+
+namespace DBWedge
+{
+    static class Program
+    {
+        /// <summary>
+        /// アプリケーションのメイン エントリ ポイントです。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            string mutexName = "DBWedge";
+            System.Threading.Mutex mutex = new System.Threading.Mutex(false, mutexName);
+
+            bool hasDoubleStart = false;
+
+            try
+            {
+                try
+                {
+                    // A zero timeout tests the mutex without waiting. True means this process now
+                    // owns it.
+                    hasDoubleStart = mutex.WaitOne( 0, false );
+                }
+                catch( AbandonedMutexException )
+                {
+                    // An abandoned mutex is still acquired by this process, so it counts as owning
+                    // it and must be released.
+                    hasDoubleStart = true;
+                }
+                
+                // Another copy is running, so exit at once; the finally block still closes the
+                // handle.
+                if( !hasDoubleStart )
+                {
+                    return;
+                }
+
+                if( !Directory.Exists( MyAppSettings.GetSettingPath() ) )
+                {
+                    Directory.CreateDirectory( MyAppSettings.GetSettingPath() );
+                }
+
+                if( !File.Exists( MyAppSettings.GetSettingPath() + "/DBWedge.db" ) )
+                {
+                    // The template database beside the executable is copied only on first start,
+                    // so an existing copy is never overwritten.
+                    File.Copy( "./DBWedge.db" , MyAppSettings.GetSettingPath() + "/DBWedge.db" );
+                }
+
+                // アプリケーションを開始する
+                Application.EnableVisualStyles();
+                Application.SetCompatibleTextRenderingDefault( false );
+                Application.Run( new MainForm() );
+            }
+            finally
+            {
+                if( hasDoubleStart )
+                {
+                    mutex.ReleaseMutex();
+                }
+
+                mutex.Close();
+            }
+        }
+    }
+}
