@@ -78,7 +78,7 @@ namespace DBWedge.Util
         public string iniRead(string application, string key, string defaultStr)
         {
             //戻り値として渡す文字列（出力される文字列）
-            StringBuilder stringBuilder = new StringBuilder();
+            StringBuilder stringBuilder = new StringBuilder(255);
 
             //iniファイル操作用dllをコール
             GetPrivateProfileString(application, //iniファイル内のセクション名
@@ -124,7 +124,7 @@ namespace DBWedge.Util
         public bool iniRead(string application, string key, bool defaultBool)
         {
             //戻り値として渡す文字列（出力される文字列）
-            StringBuilder stringBuilder = new StringBuilder();
+            StringBuilder stringBuilder = new StringBuilder(255);
 
             //iniファイル操作用dllをコール
             GetPrivateProfileString(application, //iniファイル内のセクション名

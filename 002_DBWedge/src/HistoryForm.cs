@@ -1,0 +1,6 @@
+namespace DBWedge
+{
+    public class HistoryForm : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DBWedge
+{
+    public class LicenseForm : System.Windows.Forms.Form
+    {
+    }
+}

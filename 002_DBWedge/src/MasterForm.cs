@@ -1,0 +1,6 @@
+namespace DBWedge
+{
+    public class MasterForm : System.Windows.Forms.Form
+    {
+    }
+}
