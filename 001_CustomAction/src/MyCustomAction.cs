@@ -11,8 +11,8 @@ namespace CustomAction
     [RunInstaller(true)]
     public class MyCustomAction : Installer
     {
-        private const string COMPANY_NAME = "Sample Works Ltd";
-        private const string PRODUCT_NAME = "DBWedge";
+        private const string COMPANY_NAME = "Brinotia";
+        private const string PRODUCT_NAME = "DBWedge for brinotia";
 
         // アンインストール処理
         public override void Uninstall(IDictionary savedState)

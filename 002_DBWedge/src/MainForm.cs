@@ -23,6 +23,10 @@ namespace DBWedge
     {
         WshShell shell;
         public static bool isTrial = true;
+        /// <summary>
+        /// 製品版ライセンスキーのハッシュ値(LicenseFormの認証でも使用)
+        /// </summary>
+        internal static readonly string licenseKeyHash = HashUtil.ToEncryptedHashValue("LICENSE-KEY-PLACEHOLDER", "SHA256");
         int trialConut = 20;
 
         /// <summary>
@@ -93,7 +97,7 @@ namespace DBWedge
             InitializeComponent();
             shell = new WshShell();
 
-            if (IniFile.Instance.iniRead("LICENSE", "licenseKey", "").Equals(HashUtil.ToEncryptedHashValue("LICENSE-KEY-PLACEHOLDER", "SHA256")))
+            if (IniFile.Instance.iniRead("LICENSE", "licenseKey", "").Equals(licenseKeyHash))
             {
                 isTrial = false;
                 this.Text = "DBWedge™ for brinotia";

@@ -60,6 +60,18 @@ namespace DBWedge.Util
         }
 
         /// <summary>
+        /// 設定の文字コード名("UTF-8" / "Shift-JIS")からEncodingを取得(UTF-8はBOMなし)
+        /// </summary>
+        public static Encoding GetEncoding(string encodeName)
+        {
+            if (encodeName == "Shift-JIS")
+            {
+                return Encoding.GetEncoding("shift_jis");
+            }
+            return new UTF8Encoding(false);
+        }
+
+        /// <summary>
         /// Turns "&lt;HH&gt;" hex tags into the single character with that code. A tag preceded by
         /// a backslash is left as it is, and the backslash is then dropped.
         /// </summary>

@@ -1,0 +1,253 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DBWedge.Data;
+using DBWedge.Util;
+using Xunit;
+
+namespace DBWedge.Tests
+{
+    /// <summary>
+    /// Scans through MainForm: a socat pty pair stands in for the scanner, the program opens one
+    /// end as its serial port and the test writes reads into the other.
+    /// </summary>
+    public class ScanTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "dbwedge-scan-" + Guid.NewGuid().ToString("N"));
+        readonly Process socat;
+        MainForm form;
+
+        public ScanTests()
+        {
+            TestSupport.Reset();
+            Directory.CreateDirectory(folder);
+            socat = Process.Start("socat", "pty,raw,echo=0,link=" + folder + "/port pty,raw,echo=0,link=" + folder + "/scanner");
+            TestSupport.WaitFor(() => File.Exists(folder + "/scanner"));
+        }
+
+        public void Dispose()
+        {
+            form?.Close();
+            socat.Kill();
+        }
+
+        SettingData Settings()
+        {
+            SettingData settings = new SettingData();
+            settings.portName = folder + "/port";
+            return settings;
+        }
+
+        /// <summary>Starts the program's main window (the licence dialog left as the trial) and presses スタート.</summary>
+        void Start(SettingData settings, bool active = true)
+        {
+            settings.SaveSettingData();
+            TestSupport.OnModal<LicenseForm>(f => f.Close(), () => form = new MainForm());
+            form.Show();
+            if (active)
+            {
+                Process.Start("xdotool", "windowfocus --sync " + form.Handle.ToInt64()).WaitForExit();
+                Assert.True(TestSupport.WaitFor(() => Form.ActiveForm == form));
+            }
+            TestSupport.Click(form, "ReadButton");
+        }
+
+        /// <summary>Stops, saves other settings and starts again, as a user does between reads.</summary>
+        void Restart(SettingData settings)
+        {
+            TestSupport.Click(form, "ReadButton");
+            settings.SaveSettingData();
+            TestSupport.Click(form, "ReadButton");
+        }
+
+        /// <summary>Writes one chunk as the scanner sends it and lets the program read it.</summary>
+        void Scan(string data)
+        {
+            byte[] bytes = data.Select(c => (byte)c).ToArray();
+            using (FileStream scanner = new FileStream(folder + "/scanner", FileMode.Open, FileAccess.Write))
+            {
+                scanner.Write(bytes, 0, bytes.Length);
+            }
+            TestSupport.WaitFor(() => false, 400);
+        }
+
+        string Box(string name) => TestSupport.Get<TextBox>(form, name).Text;
+
+        string Status(string name) => TestSupport.Get<ToolStripStatusLabel>(form, name).Text;
+
+        string[] Log() => DBUtil.SelectAll("READ_DATA_TABLE").Select(row => row[1]).ToArray();
+
+        [Fact]
+        public void ScanShowsTheReadInTheMainWindowLogsItAndStopClosesThePort()
+        {
+            SettingData settings = Settings();
+            settings.logSave = true;
+            Start(settings);
+            Assert.Equal("接続成功", Status("ConnectStatusLabel"));
+            Assert.Contains("評価版", form.Text);
+
+            Scan("ABC\r");
+            Assert.Equal("41 42 43 0D", Box("InputByteTextBox"));
+            Assert.Equal("ABC<0D>", Box("InputStringTextBox"));
+            Assert.Equal("ABC", Box("OutputStringTextBox"));
+            Assert.Equal(new[] { "ABC" }, Log());
+
+            TestSupport.Click(form, "ReadButton");
+            Assert.False(TestSupport.Get<System.IO.Ports.SerialPort>(form, "SerialPort").IsOpen);
+            Assert.True(TestSupport.Get<Button>(form, "SettingButton").Enabled);
+        }
+
+        [Fact]
+        public void APortThatDoesNotExistIsReported()
+        {
+            SettingData settings = Settings();
+            settings.portName = folder + "/none";
+            Start(settings);
+            Assert.Equal("ポートのオープンに失敗しました", Status("ConnectStatusLabel"));
+            Assert.True(TestSupport.Get<Button>(form, "SettingButton").Enabled);
+        }
+
+        [Fact]
+        public void StartAndEndCodesCutTheRecordOutOfSplitReads()
+        {
+            SettingData settings = Settings();
+            settings.startOfRecord = new byte[] { 0x02 };
+            settings.endOfRecord = new byte[] { 0x0D, 0x0A };
+            Start(settings);
+
+            Scan("no start code");
+            Scan("x\x02" + "AB");
+            Assert.Equal("", Box("OutputStringTextBox"));
+            Scan("C\rD\r\nrest");
+            Assert.Equal("41 42 43 0D 44", Box("InputByteTextBox"));
+            Assert.Equal("ABCD", Box("OutputStringTextBox"));
+        }
+
+        [Fact]
+        public void ControlCodesAreKeptShownAsTagsOrRemoved()
+        {
+            SettingData settings = Settings();
+            settings.controlCode = 0;
+            Start(settings);
+            Scan("A\tB\r");
+            Assert.Equal("A\tB\r", Box("OutputStringTextBox"));
+
+            settings.controlCode = 1;
+            Restart(settings);
+            Scan("A\tB\r");
+            Assert.Equal("A<09>B<0D>", Box("OutputStringTextBox"));
+
+            settings.controlCode = 2;
+            Restart(settings);
+            Scan("A\tB\r");
+            Assert.Equal("AB", Box("OutputStringTextBox"));
+        }
+
+        [Fact]
+        public void ExtractionThenReplacementsInOrderWithTagsExpanded()
+        {
+            SettingData settings = Settings();
+            settings.subStringFrom = 2;
+            settings.subStringLength = 4;
+            settings.replaceFrom1 = "<09>";
+            settings.replaceTo1 = "-";
+            settings.replaceFrom2 = "-C";
+            settings.replaceTo2 = "+";
+            settings.replaceFrom3 = "+";
+            settings.replaceTo3 = "=";
+            Start(settings);
+            Scan("AB\tCDE\r");
+            Assert.Equal("B=D", Box("OutputStringTextBox"));
+
+            settings.subStringLength = 0;
+            Restart(settings);
+            Scan("AB\tCDE\r");
+            Assert.Equal("B=DE", Box("OutputStringTextBox"));
+
+            settings.subStringFrom = 9;
+            Restart(settings);
+            Scan("AB\tCDE\r");
+            Assert.Equal("", Box("OutputStringTextBox"));
+        }
+
+        [Fact]
+        public void TheMasterReplacesAFoundCodeAndReportsAMissingOne()
+        {
+            DBUtil.InsertMaster("ABC", "商品A");
+            SettingData settings = Settings();
+            settings.masterUse = true;
+            settings.controlCode = 0;
+            settings.logSave = true;
+            settings.logData = 1;
+            Start(settings);
+            Scan("ABC\r");
+            Assert.Equal("商品A", Box("OutputStringTextBox"));
+
+            var messages = TestSupport.AnswerMessageBoxes(DialogResult.OK, () => Scan("XYZ\r"));
+            Assert.Equal(new[] { "一致するマスタが見つかりませんでした" }, messages);
+            Assert.Equal("マスタが見つかりませんでした", Status("StatusLabel"));
+            Assert.Equal("XYZ<0D>", Box("InputStringTextBox"));
+            Assert.Equal("", Box("OutputStringTextBox"));
+            Assert.Equal(new[] { "商品A" }, Log());
+
+            settings.masterNotFound = 1;
+            Restart(settings);
+            Scan("XYZ\r");
+            Assert.Equal("XYZ", Box("OutputStringTextBox"));
+            Assert.Equal(new[] { "商品A", "XYZ" }, Log());
+        }
+
+        [Fact]
+        public void TheLogStoresTheReadOrTheReworkedDataWithItsControlCodeRule()
+        {
+            SettingData settings = Settings();
+            settings.logSave = true;
+            settings.replaceFrom1 = "A";
+            settings.replaceTo1 = "Z";
+            settings.logData = 0;
+            settings.logControlCode = 0;
+            Start(settings, false);
+            Scan("AB\r");
+
+            settings.logData = 1;
+            settings.logControlCode = 1;
+            Restart(settings);
+            Scan("AB\r");
+            Assert.Equal(new[] { "AB<0D>", "ZB" }, Log());
+        }
+
+        [Fact]
+        public void OutsideTheMainWindowTheReadIsPastedThroughTheClipboard()
+        {
+            SettingData settings = Settings();
+            settings.outputPattern = 1;
+            Start(settings, false);
+            Assert.Null(Form.ActiveForm);
+            Scan("PASTE\r");
+            Assert.Equal("PASTE", Clipboard.GetText());
+            Assert.Equal("", Box("OutputStringTextBox"));
+        }
+
+        [Fact]
+        public void TheTrialStopsReadingAfterItsLimit()
+        {
+            SettingData settings = Settings();
+            settings.logSave = true;
+            settings.outputPattern = 0;
+            Start(settings, false);
+            for (int i = 0; i < 20; i++)
+            {
+                Scan("R" + i + "\r");
+            }
+            Assert.Equal(20, Log().Length);
+
+            var messages = TestSupport.AnswerMessageBoxes(DialogResult.OK, () => Scan("R20\r"));
+            Assert.StartsWith("評価版の読取制限回数を超えました。", Assert.Single(messages));
+            Scan("R21\r");
+            Assert.Equal(20, Log().Length);
+        }
+    }
+}
