@@ -71,7 +71,12 @@ namespace DBWedge.Tests
             {
                 scanner.Write(bytes, 0, bytes.Length);
             }
-            TestSupport.WaitFor(() => false, 400);
+            // 読み取られて処理が済むと、タイマーが再開される
+            System.IO.Ports.SerialPort port = TestSupport.Get<System.IO.Ports.SerialPort>(form, "SerialPort");
+            System.Windows.Forms.Timer timer = TestSupport.Get<System.Windows.Forms.Timer>(form, "ReceiveTimer");
+            TestSupport.WaitFor(() => port.BytesToRead > 0 || !timer.Enabled, 1000);
+            TestSupport.WaitFor(() => port.BytesToRead == 0 && timer.Enabled, 1500);
+            TestSupport.WaitFor(() => false, 50);
         }
 
         string Box(string name) => TestSupport.Get<TextBox>(form, name).Text;
