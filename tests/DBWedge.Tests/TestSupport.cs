@@ -28,7 +28,6 @@ namespace DBWedge.Tests
         /// <summary>Empties config.ini and copies the template database in, as a first start does.</summary>
         public static void Reset()
         {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", ConfigHome);
             Directory.CreateDirectory(SettingPath);
             File.Delete(IniPath);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DBWedge.db"), Path.Combine(SettingPath, "DBWedge.db"), true);
