@@ -429,10 +429,10 @@ namespace DBWedge
                                     //終了コードの前の位置
                                     lastPoint = lastPoint - 1;
 
-                                    // -1 from Search becomes -2 here. An end code at index 0 also
-                                    // gives -1, so both cases wait for more data. Gathered bytes
-                                    // stay in readByteList for the next tick.
-                                    if (lastPoint < 0)
+                                    // -1 from Search becomes -2 here and waits for more data.
+                                    // Gathered bytes stay in readByteList for the next tick. An end
+                                    // code at index 0 gives -1 and ends an empty record.
+                                    if (lastPoint < -1)
                                     {
                                         Console.WriteLine("受信終了コードと一致するデータが存在しない");
                                         this.BeginInvoke((MethodInvoker)(() =>

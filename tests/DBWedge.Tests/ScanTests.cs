@@ -131,6 +131,20 @@ namespace DBWedge.Tests
         }
 
         [Fact]
+        public void AnEmptyRecordDoesNotStopLaterReads()
+        {
+            SettingData settings = Settings();
+            settings.endOfRecord = new byte[] { 0x0D };
+            settings.logSave = true;
+            Start(settings);
+            Scan("R1\r");
+            Scan("\r");
+            Scan("R2\r");
+            Assert.Equal("R2", Box("OutputStringTextBox"));
+            Assert.Equal(new[] { "R1", "", "R2" }, Log());
+        }
+
+        [Fact]
         public void ControlCodesAreKeptShownAsTagsOrRemoved()
         {
             SettingData settings = Settings();
