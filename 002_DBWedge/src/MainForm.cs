@@ -324,7 +324,8 @@ namespace DBWedge
         {
             ReceiveTimer.Enabled = false;
             // The timer is stopped before the check runs so ticks cannot overlap; the check
-            // re-enables it through BeginInvoke on the UI thread when it is done.
+            // re-enables it through BeginInvoke on the UI thread when it is done, unless Stop has
+            // closed the port meanwhile.
             Task.Run(() => { this.CheckReceivedData(); }); // タスク化して描画処理を妨げない
         }
 
@@ -392,7 +393,7 @@ namespace DBWedge
                                             Console.WriteLine("受信開始コードと一致するデータが存在しない");
                                             this.BeginInvoke((MethodInvoker)(() =>
                                             {
-                                                ReceiveTimer.Enabled = true;
+                                                ReceiveTimer.Enabled = isScanning;
                                             }));
                                             return;
                                         }
@@ -437,7 +438,7 @@ namespace DBWedge
                                         Console.WriteLine("受信終了コードと一致するデータが存在しない");
                                         this.BeginInvoke((MethodInvoker)(() =>
                                         {
-                                            ReceiveTimer.Enabled = true;
+                                            ReceiveTimer.Enabled = isScanning;
                                         }));
                                         return;
                                     }
@@ -526,7 +527,7 @@ namespace DBWedge
                                         ClearReceiveData();
                                         this.BeginInvoke((MethodInvoker)(() =>
                                         {
-                                            ReceiveTimer.Enabled = true;
+                                            ReceiveTimer.Enabled = isScanning;
                                         }));
                                         return;
                                     }
@@ -595,7 +596,7 @@ namespace DBWedge
                     //タイマ再開
                     this.BeginInvoke((MethodInvoker)(() =>
                     {
-                        ReceiveTimer.Enabled = true;
+                        ReceiveTimer.Enabled = isScanning;
                     }));
                 }
             }
@@ -770,7 +771,7 @@ namespace DBWedge
                             await Task.Delay(settingData.preffixWait);
                         }
                         //sendinputで送信
-                        NativeMethods.SendInput(inputs.Length, inputs, Marshal.SizeOf(inputs[0]));
+                        NativeMethods.SendInput(inputs.Length, inputs, Marshal.SizeOf(typeof(Input)));
                         //貼り付け後の待機
                         if (settingData.suffixWait > 0)
                         {
@@ -814,7 +815,7 @@ namespace DBWedge
             {
                 Console.WriteLine(e.ToString());
             }
-            ReceiveTimer.Enabled = true;
+            ReceiveTimer.Enabled = isScanning;
         }
 
         /// <summary>

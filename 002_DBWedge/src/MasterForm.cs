@@ -148,7 +148,10 @@ namespace DBWedge
 
                 if (errMessage == "")
                 {
-                    DBUtil.CommitTransaction(transaction);
+                    if (!DBUtil.CommitTransaction(transaction))
+                    {
+                        errMessage = "マスタの取り込みに失敗しました";
+                    }
                 }
                 else
                 {

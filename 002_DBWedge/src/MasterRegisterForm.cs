@@ -200,7 +200,8 @@ namespace DBWedge
         /// <summary>
         /// Runs on a serial worker thread, not the UI thread. It reads only the bytes present now,
         /// so one scan may arrive split over several events. Control characters such as CR and LF
-        /// are removed, so a scan's terminator never reaches the text boxes.
+        /// are removed, so a scan's terminator never reaches the text boxes; it only marks the
+        /// end of the scan.
         /// </summary>
         private void SerialPort_DataReceived( object sender , System.IO.Ports.SerialDataReceivedEventArgs e )
         {
@@ -214,8 +215,9 @@ namespace DBWedge
                     if( byteBuffer.Length > 0 )
                     {
                         string buffer = CharactorCodeUtil.ByteToString( byteBuffer );
+                        bool isScanEnd = Regex.IsMatch( buffer , @"\p{Cc}$" );
                         buffer = Regex.Replace( buffer , @"\p{Cc}" , "" );//コントロールキャラクターを除く
-                        this.SetTextInvoke( buffer );
+                        this.SetTextInvoke( buffer , isScanEnd );
                     }
                 }
             }
@@ -230,31 +232,38 @@ namespace DBWedge
         /// Text boxes may only be touched on the UI thread. BeginInvoke queues the call without
         /// blocking the serial thread.
         /// </summary>
-        private void SetTextInvoke( string data )
+        private void SetTextInvoke( string data , bool isScanEnd )
         {
             if( this.InvokeRequired )
             {
                 // メインスレッド以外の場合、Invokeから自分自身を呼び出して処理
                 this.BeginInvoke( (MethodInvoker) delegate ()
                 {
-                    this.SetTextInvoke( data );
+                    this.SetTextInvoke( data , isScanEnd );
                 } );
 
                 return;
             }
 
             // Focus sets where scanned data goes: the original field, then the replacement field,
-            // then the register button. When neither field has focus, the data is discarded.
+            // then the register button. Focus moves on only at the end of a scan. When neither
+            // field has focus, the data is discarded.
             if( MasterFromTextBox.Focused )
             {
                 this.MasterFromTextBox.SelectedText = data;
-                this.MasterToTextBox.Focus();
+                if( isScanEnd )
+                {
+                    this.MasterToTextBox.Focus();
+                }
                 
             }
             else if( this.MasterToTextBox.Focused )
             {
                 this.MasterToTextBox.SelectedText = data;
-                this.RegisterButton.Focus();
+                if( isScanEnd )
+                {
+                    this.RegisterButton.Focus();
+                }
 
             }
         }

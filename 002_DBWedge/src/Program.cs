@@ -50,7 +50,7 @@ namespace DBWedge
                 {
                     // The template database beside the executable is copied only on first start,
                     // so an existing copy is never overwritten.
-                    File.Copy( "./DBWedge.db" , MyAppSettings.GetSettingPath() + "/DBWedge.db" );
+                    File.Copy( Path.Combine( AppDomain.CurrentDomain.BaseDirectory , "DBWedge.db" ) , MyAppSettings.GetSettingPath() + "/DBWedge.db" );
                 }
 
                 // アプリケーションを開始する

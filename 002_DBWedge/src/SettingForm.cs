@@ -224,9 +224,9 @@ namespace DBWedge
         /// </summary>
         private void PortCheck()
         {
-            // The list is cleared first so that repeated calls do not pile up entries. Clearing
-            // also drops the current selection, so after a click the user has to pick a port
-            // again.
+            // The list is cleared first so that repeated calls do not pile up entries. The chosen
+            // port is chosen again afterwards if it is still listed.
+            string selectedPortName = PortNameComboBox.Text;
             PortNameComboBox.Items.Clear();
 
             //使用可能なシリアルポートを列挙する
@@ -250,6 +250,7 @@ namespace DBWedge
             {
                 Trace.WriteLine("[Error(ConfigForm)]ポート番号確認失敗:" + ex.Message, "E");
             }
+            PortNameComboBox.Text = selectedPortName;
         }
 
         /// <summary>

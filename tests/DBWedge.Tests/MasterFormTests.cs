@@ -1,4 +1,6 @@
 using System;
+using System.Data.SQLite;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -66,6 +68,20 @@ namespace DBWedge.Tests
             // 取り込み後の共有接続は閉じられている
             DBUtil.InsertMaster("NEW", "新");
             Assert.Equal(new[] { "OLD=古い", "NEW=新" }, Pairs());
+
+            // 別の接続が読み取り中のため、コミットできない
+            File.WriteAllText(file, "C001,x\n");
+            using (SQLiteConnection other = new SQLiteConnection("Data Source=" + Path.Combine(TestSupport.SettingPath, "DBWedge.db")))
+            {
+                other.Open();
+                using (SQLiteDataReader reader = new SQLiteCommand("SELECT * FROM MASTER_TABLE;", other).ExecuteReader())
+                using (MasterForm form = new MasterForm())
+                {
+                    reader.Read();
+                    Assert.Equal(new[] { "マスタの取り込みに失敗しました" }, TestSupport.AnswerMessageBoxes(DialogResult.OK, () => form.ImportMaster(file)));
+                }
+            }
+            Assert.Equal(new[] { "OLD=古い", "NEW=新" }, Pairs());
         }
 
         [Fact]
@@ -93,6 +109,41 @@ namespace DBWedge.Tests
             finally
             {
                 f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void RegisterMovesOnOnlyAtTheEndOfAScanSplitOverSeveralReads()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "dbwedge-register-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            Process socat = Process.Start("socat", "pty,raw,echo=0,link=" + folder + "/port pty,raw,echo=0,link=" + folder + "/scanner");
+            TestSupport.WaitFor(() => File.Exists(folder + "/scanner"));
+            SettingData settings = new SettingData();
+            settings.portName = folder + "/port";
+            settings.SaveSettingData();
+            MasterRegisterForm f = MasterRegisterForm.Instance;
+            try
+            {
+                f.Show();
+                Process.Start("xdotool", "windowfocus --sync " + f.Handle.ToInt64()).WaitForExit();
+                TestSupport.WaitFor(() => Form.ActiveForm == f);
+                TestSupport.Click(f, "ReadButton");
+                System.IO.Ports.SerialPort port = TestSupport.Get<System.IO.Ports.SerialPort>(f, "SerialPort");
+                foreach (string piece in new[] { "A0", "01\r", "B", "2\r" })
+                {
+                    File.WriteAllText(folder + "/scanner", piece);
+                    TestSupport.WaitFor(() => port.BytesToRead == piece.Length);
+                    // Mono は DataReceived を起こさないので、受信時の処理を直接呼ぶ
+                    TestSupport.Call(f, "SerialPort_DataReceived", null, null);
+                }
+                Assert.Equal("A001", TestSupport.Get<TextBox>(f, "MasterFromTextBox").Text);
+                Assert.Equal("B2", TestSupport.Get<TextBox>(f, "MasterToTextBox").Text);
+            }
+            finally
+            {
+                f.Dispose();
+                socat.Kill();
             }
         }
     }

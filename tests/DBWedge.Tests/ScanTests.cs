@@ -62,14 +62,20 @@ namespace DBWedge.Tests
             TestSupport.Click(form, "ReadButton");
         }
 
-        /// <summary>Writes one chunk as the scanner sends it and lets the program read it.</summary>
-        void Scan(string data)
+        /// <summary>Writes one chunk as the scanner sends it.</summary>
+        void Send(string data)
         {
             byte[] bytes = data.Select(c => (byte)c).ToArray();
             using (FileStream scanner = new FileStream(folder + "/scanner", FileMode.Open, FileAccess.Write))
             {
                 scanner.Write(bytes, 0, bytes.Length);
             }
+        }
+
+        /// <summary>Writes one chunk as the scanner sends it and lets the program read it.</summary>
+        void Scan(string data)
+        {
+            Send(data);
             // 読み取られて処理が済むと、タイマーが再開される
             System.IO.Ports.SerialPort port = TestSupport.Get<System.IO.Ports.SerialPort>(form, "SerialPort");
             System.Windows.Forms.Timer timer = TestSupport.Get<System.Windows.Forms.Timer>(form, "ReceiveTimer");
@@ -102,6 +108,22 @@ namespace DBWedge.Tests
             TestSupport.Click(form, "ReadButton");
             Assert.False(TestSupport.Get<System.IO.Ports.SerialPort>(form, "SerialPort").IsOpen);
             Assert.True(TestSupport.Get<Button>(form, "SettingButton").Enabled);
+        }
+
+        [Fact]
+        public void StopWhileAReadIsHandledLeavesTheTimerOff()
+        {
+            SettingData settings = Settings();
+            settings.readWait = 1000;
+            Start(settings);
+            System.IO.Ports.SerialPort port = TestSupport.Get<System.IO.Ports.SerialPort>(form, "SerialPort");
+            Send("ABC\r");
+            Assert.True(TestSupport.WaitFor(() => port.BytesToRead > 0));
+            // 読み取り処理が入力待ちの間にストップする
+            TestSupport.WaitFor(() => false, 300);
+            TestSupport.Click(form, "ReadButton");
+            Assert.False(port.IsOpen);
+            Assert.False(TestSupport.WaitFor(() => TestSupport.Get<System.Windows.Forms.Timer>(form, "ReceiveTimer").Enabled, 1000));
         }
 
         [Fact]
@@ -247,6 +269,28 @@ namespace DBWedge.Tests
             Scan("PASTE\r");
             Assert.Equal("PASTE", Clipboard.GetText());
             Assert.Equal("", Box("OutputStringTextBox"));
+        }
+
+        [Fact]
+        public void KeyEmulationOfAnEmptyReadStillSendsPrefixAndSuffix()
+        {
+            SettingData settings = Settings();
+            settings.outputPattern = 2;
+            settings.preffix = "P";
+            settings.suffix = "S";
+            Start(settings, false);
+            // 別のウィンドウの入力欄がアクティブな間に、制御コードだけの読み取りが空の文字列になる
+            using (Form other = new Form())
+            {
+                TextBox box = new TextBox();
+                other.Controls.Add(box);
+                other.Show();
+                Process.Start("xdotool", "windowfocus --sync " + other.Handle.ToInt64()).WaitForExit();
+                Assert.True(TestSupport.WaitFor(() => Form.ActiveForm == other));
+                box.Focus();
+                Scan("\r");
+                Assert.True(TestSupport.WaitFor(() => box.Text == "PS"), box.Text);
+            }
         }
 
         [Fact]

@@ -1,4 +1,6 @@
+using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using DBWedge.Data;
 using Xunit;
@@ -15,11 +17,20 @@ namespace DBWedge.Tests
         [Fact]
         public void ConfirmWritesTheDefaultsThatTheNextStartReadsBack()
         {
+            // 設定画面の COM番号 に出るポート
+            Process socat = Process.Start("socat", "pty,raw,echo=0,link=/dev/ttyUSB98 pty,raw,echo=0");
+            TestSupport.WaitFor(() => File.Exists("/dev/ttyUSB98"));
             SettingForm form = SettingForm.Instance;
             form.Show();
             Assert.Equal("9600", TestSupport.Get<ComboBox>(form, "BaudRateComboBox").Text);
             TestSupport.Get<TextBox>(form, "PreffixTextBox").Text = "日本語のプレフィックス";
+            // ポートを選んだ後、プルダウンをもう一度クリックして何も選ばずに閉じる
+            ComboBox ports = TestSupport.Get<ComboBox>(form, "PortNameComboBox");
+            ports.Text = "/dev/ttyUSB98";
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ports, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
             TestSupport.Click(form, "SettingEndButton");
+            socat.Kill();
+            File.Delete("/dev/ttyUSB98");
             Assert.True(form.IsDisposed);
 
             string ini = File.ReadAllText(TestSupport.IniPath);
@@ -33,6 +44,7 @@ namespace DBWedge.Tests
             }
 
             SettingData data = new SettingData();
+            Assert.Equal("/dev/ttyUSB98", data.portName);
             Assert.Equal(9600, data.baudRate);
             Assert.Equal("なし", data.parity);
             Assert.Equal(2, data.controlCode);

@@ -25,7 +25,8 @@ namespace DBWedge.Tests
         [Fact]
         public void FirstStartCopiesTheDatabaseAndEveryStartEmptiesTemp()
         {
-            Directory.SetCurrentDirectory(System.AppDomain.CurrentDomain.BaseDirectory);
+            // Started from another folder, as a shortcut or autostart does
+            Directory.SetCurrentDirectory(Path.GetTempPath());
             File.Delete(Path.Combine(TestSupport.SettingPath, "DBWedge.db"));
 
             Assert.Equal("DBWedge™ for brinotia 評価版", Start());

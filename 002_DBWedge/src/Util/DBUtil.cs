@@ -366,19 +366,22 @@ namespace DBWedge.Util
         /// トランザクションをコミットしてクローズ
         /// </summary>
         /// <param name="transaction">トランザクション</param>
-        public static void CommitTransaction(SQLiteTransaction transaction)
+        /// <returns>コミットに失敗した場合はfalse</returns>
+        public static bool CommitTransaction(SQLiteTransaction transaction)
         {
+            bool ret = true;
             if (transaction != null)
             {
                 try
                 {
-                    // A failed commit is only logged, so the caller cannot tell whether its writes
-                    // were saved.
+                    // A failed commit returns false, so the caller can tell that its writes were
+                    // not saved.
                     transaction.Commit();
                 }
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.ToString());
+                    ret = false;
                 }
                 finally
                 {
@@ -400,7 +403,7 @@ namespace DBWedge.Util
                 }
                 sqLiteConnection = null;
             }
-
+            return ret;
         }
         /// <summary>
         /// トランザクションをロールバックしてクローズ
