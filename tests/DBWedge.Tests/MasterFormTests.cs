@@ -117,8 +117,7 @@ namespace DBWedge.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), "dbwedge-register-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            Process socat = Process.Start("socat", "pty,raw,echo=0,link=" + folder + "/port pty,raw,echo=0,link=" + folder + "/scanner");
-            TestSupport.WaitFor(() => File.Exists(folder + "/scanner"));
+            Process socat = TestSupport.StartScanner(folder + "/port", folder + "/scanner");
             SettingData settings = new SettingData();
             settings.portName = folder + "/port";
             settings.SaveSettingData();
@@ -126,8 +125,7 @@ namespace DBWedge.Tests
             try
             {
                 f.Show();
-                Process.Start("xdotool", "windowfocus --sync " + f.Handle.ToInt64()).WaitForExit();
-                TestSupport.WaitFor(() => Form.ActiveForm == f);
+                Assert.True(TestSupport.Activate(f));
                 TestSupport.Click(f, "ReadButton");
                 System.IO.Ports.SerialPort port = TestSupport.Get<System.IO.Ports.SerialPort>(f, "SerialPort");
                 foreach (string piece in new[] { "A0", "01\r", "B", "2\r" })

@@ -23,8 +23,7 @@ namespace DBWedge.Tests
         {
             TestSupport.Reset();
             Directory.CreateDirectory(folder);
-            socat = Process.Start("socat", "pty,raw,echo=0,link=" + folder + "/port pty,raw,echo=0,link=" + folder + "/scanner");
-            TestSupport.WaitFor(() => File.Exists(folder + "/scanner"));
+            socat = TestSupport.StartScanner(folder + "/port", folder + "/scanner");
         }
 
         public void Dispose()
@@ -48,8 +47,7 @@ namespace DBWedge.Tests
             form.Show();
             if (active)
             {
-                Process.Start("xdotool", "windowfocus --sync " + form.Handle.ToInt64()).WaitForExit();
-                Assert.True(TestSupport.WaitFor(() => Form.ActiveForm == form));
+                Assert.True(TestSupport.Activate(form));
             }
             TestSupport.Click(form, "ReadButton");
         }
@@ -285,8 +283,7 @@ namespace DBWedge.Tests
                 TextBox box = new TextBox();
                 other.Controls.Add(box);
                 other.Show();
-                Process.Start("xdotool", "windowfocus --sync " + other.Handle.ToInt64()).WaitForExit();
-                Assert.True(TestSupport.WaitFor(() => Form.ActiveForm == other));
+                Assert.True(TestSupport.Activate(other));
                 box.Focus();
                 Scan("\r");
                 Assert.True(TestSupport.WaitFor(() => box.Text == "PS"), box.Text);

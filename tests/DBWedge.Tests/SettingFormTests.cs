@@ -18,8 +18,7 @@ namespace DBWedge.Tests
         public void ConfirmWritesTheDefaultsThatTheNextStartReadsBack()
         {
             // 設定画面の COM番号 に出るポート
-            Process socat = Process.Start("socat", "pty,raw,echo=0,link=/dev/ttyUSB98 pty,raw,echo=0");
-            TestSupport.WaitFor(() => File.Exists("/dev/ttyUSB98"));
+            Process socat = TestSupport.StartScanner("/dev/ttyUSB98", Path.Combine(TestSupport.ConfigHome, "scanner"));
             SettingForm form = SettingForm.Instance;
             form.Show();
             Assert.Equal("9600", TestSupport.Get<ComboBox>(form, "BaudRateComboBox").Text);

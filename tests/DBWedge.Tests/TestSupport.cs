@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -96,6 +97,21 @@ namespace DBWedge.Tests
                 timer.Start();
                 action();
             }
+        }
+
+        /// <summary>Starts the scanner stand-in, a socat pty pair with links at <paramref name="port"/> and <paramref name="scanner"/>.</summary>
+        public static Process StartScanner(string port, string scanner)
+        {
+            Process socat = Process.Start("socat", "pty,raw,echo=0,link=" + port + " pty,raw,echo=0,link=" + scanner);
+            WaitFor(() => File.Exists(scanner));
+            return socat;
+        }
+
+        /// <summary>Gives <paramref name="form"/> the X focus, so that it becomes the active window.</summary>
+        public static bool Activate(Form form)
+        {
+            Process.Start("xdotool", "windowfocus --sync " + form.Handle.ToInt64()).WaitForExit();
+            return WaitFor(() => Form.ActiveForm == form);
         }
 
         /// <summary>Pumps the message loop until <paramref name="condition"/> holds or the time runs out.</summary>
