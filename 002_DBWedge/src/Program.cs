@@ -17,7 +17,7 @@ namespace DBWedge
             string mutexName = "DBWedge";
             System.Threading.Mutex mutex = new System.Threading.Mutex(false, mutexName);
 
-            bool hasDoubleStart = false;
+            bool hasHandle = false;
 
             try
             {
@@ -25,18 +25,18 @@ namespace DBWedge
                 {
                     // A zero timeout tests the mutex without waiting. True means this process now
                     // owns it.
-                    hasDoubleStart = mutex.WaitOne( 0, false );
+                    hasHandle = mutex.WaitOne( 0, false );
                 }
                 catch( AbandonedMutexException )
                 {
                     // An abandoned mutex is still acquired by this process, so it counts as owning
                     // it and must be released.
-                    hasDoubleStart = true;
+                    hasHandle = true;
                 }
                 
                 // Another copy is running, so exit at once; the finally block still closes the
                 // handle.
-                if( !hasDoubleStart )
+                if( !hasHandle )
                 {
                     return;
                 }
@@ -60,7 +60,7 @@ namespace DBWedge
             }
             finally
             {
-                if( hasDoubleStart )
+                if( hasHandle )
                 {
                     mutex.ReleaseMutex();
                 }
