@@ -8,7 +8,6 @@ using System.IO.Ports;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using WshShellClass = IWshRuntimeLibrary.WshShell;
 using IWshRuntimeLibrary;
 using WshShell = IWshRuntimeLibrary.WshShell;
 using System.Text.RegularExpressions;
@@ -520,7 +519,7 @@ namespace DBWedge
                                         {
                                             string inputByteData = BitConverter.ToString(readBytes).Replace("-", " ");
                                             string inputStr = Regex.Replace(CharactorCodeUtil.ByteToString(readBytes), @"\p{Cc}", temp => ReplaceControlCode(temp));
-                                            OutoutToForm(inputByteData, inputStr, "");
+                                            OutputToForm(inputByteData, inputStr, "");
                                         }
                                         MessageBox.Show("一致するマスタが見つかりませんでした", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         SerialPort.DiscardInBuffer();
@@ -545,7 +544,7 @@ namespace DBWedge
                             {
                                 string inputByteData = BitConverter.ToString(readBytes).Replace("-", " ");
                                 string inputStr = Regex.Replace(CharactorCodeUtil.ByteToString(readBytes), @"\p{Cc}", temp => ReplaceControlCode(temp));
-                                OutoutToForm(inputByteData, inputStr, receiveString);
+                                OutputToForm(inputByteData, inputStr, receiveString);
                             }
                             else
                             {
@@ -632,13 +631,13 @@ namespace DBWedge
         /// <param name="inputByteData">入力データのバイト配列</param>
         /// <param name="inputStr">入力文字列</param>
         /// <param name="outputStr">出力文字</param>
-        private void OutoutToForm(string inputByteData, string inputStr, string outputStr)
+        private void OutputToForm(string inputByteData, string inputStr, string outputStr)
         {
             if (this.InvokeRequired)
             {
                 this.BeginInvoke((MethodInvoker)(() =>
                 {
-                    OutoutToForm(inputByteData, inputStr, outputStr);
+                    OutputToForm(inputByteData, inputStr, outputStr);
                 }));
                 return;
             }
