@@ -617,12 +617,8 @@ namespace DBWedge
         /// <returns></returns>
         string ReplaceControlCode(Match match)
         {
-
-            char[] matchChars = match.Value.ToArray();
             // Turns a control character into a two-digit hex tag. Example: CR becomes "<0D>".
-            string result = String.Format("<{0:X2}>", Convert.ToInt32(matchChars[0]));
-
-            return result;
+            return String.Format("<{0:X2}>", Convert.ToInt32(match.Value[0]));
         }
 
         /// <summary>

@@ -217,7 +217,6 @@ namespace DBWedge.Util
 
                     using (SQLiteDataReader reader = command.ExecuteReader())
                     {
-                        int rows = 0;
                         while (reader.Read())
                         {
                             string[] result = new string[reader.FieldCount];
@@ -226,7 +225,6 @@ namespace DBWedge.Util
                                 result[i] = reader[i].ToString();
                             }
                             resultListArray.Add(result);
-                            rows++;
                         }
                     }
                 }

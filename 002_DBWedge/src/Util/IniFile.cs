@@ -86,7 +86,7 @@ namespace DBWedge.Util
                                     defaultStr, //キー名に対応する値を持っていない場合に返す文字列
                                     stringBuilder, //出力される文字列
                                     255, //出力される文字列サイズ
-                                    System.IO.Path.Combine(filePath) //ファイル名(iniファイルのパス)
+                                    filePath //ファイル名(iniファイルのパス)
                                     );
 
             // GetPrivateProfileString strips the surrounding quotes added by iniWrite, so a
@@ -102,9 +102,6 @@ namespace DBWedge.Util
         /// <returns>値</returns>
         public int iniRead(string application, string key, int defaultInt)
         {
-            //戻り値として渡す文字列（出力される文字列）
-            StringBuilder stringBuilder = new StringBuilder();
-
             //iniファイル操作用dllをコール
             uint result = GetPrivateProfileInt(application, //iniファイル内のセクション名
                                             key,   //iniファイル内のキー名
@@ -132,12 +129,12 @@ namespace DBWedge.Util
                                     defaultBool.ToString(), //キー名に対応する値を持っていない場合に返す文字列
                                     stringBuilder, //出力される文字列
                                     255, //出力される文字列サイズ
-                                    System.IO.Path.Combine(filePath) //ファイル名(iniファイルのパス)
+                                    filePath //ファイル名(iniファイルのパス)
                                     );
 
             // Only the exact text "True", as written by bool.ToString, counts as true. "true" or
             // "1" read as false.
-            return (stringBuilder.ToString() == "True") ? true : false;
+            return stringBuilder.ToString() == "True";
         }
 
         /// <summary>
